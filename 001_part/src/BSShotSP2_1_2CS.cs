@@ -1,0 +1,79 @@
+using UnityEngine;
+
+/// <summary>
+/// Large straight-falling shot with a 0.5 hit radius.
+/// </summary>
+public class BSShotSP2_1_2CS : ENShotBaseCS
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+        StartBase();
+
+        ENshot_r = 0.5f;
+
+        // Rank 4 falls at -0.12 per tick, and rank 1 or an unknown rank at -0.2.
+        switch (TitleCS.rankSelect)
+        {
+
+            case 4:
+                Move_y = -0.12f;
+                break;
+            case 3:
+                Move_y = -0.14f;
+                break;
+            case 2:
+                Move_y = -0.18f;
+                break;
+            case 1:
+            default:
+                Move_y = -0.2f;
+                break;
+
+        }
+
+        Move_x = 0;
+        GlobalCS.GlobalUpDate_Enemy_Shot += Run;
+
+    }
+
+    void Run()
+    {
+
+        if (!GlobalCS.PauseFlag)
+        {
+
+            // Movement runs before the dialogue check, so the shot still moves on the tick it is
+            // removed.
+            RunBase();
+
+            if (GlobalCS.SpeakFlag)
+            {
+
+                Shot_ExtinctionBase(Run);
+
+            }
+
+            EnterTrigger();
+
+        }
+
+    }
+
+    void EnterTrigger()
+    {
+
+        if (!GlobalCS.PauseFlag)
+        {
+
+
+            OnTriggerEnter2DBase(Run);
+
+        }
+
+
+    }
+
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class BSShotSP_5_1_2effCS : MonoBehaviour
+{
+	int timer;
+	public GameObject Shot;
+	private GameObject[]DummyObj;
+	void Start ()
+	{
+		timer = 0;
+		DummyObj = GlobalCS.DummyObj;
+		transform.parent = DummyObj [0].transform;
+		GlobalCS.GlobalUpDate_Enemy_Shot += Run;
+	}
+
+	void Run ()
+	{
+		// The shot is spawned only on the first tick, at this effect's position and rotation.
+		if (timer == 0) {
+			GameObject inst = Instantiate (Shot, new Vector3 (transform.position.x, transform.position.y, transform.position.z), transform.localRotation) as GameObject;
+		}
+		// The effect lives four ticks, 0 to 3, and then removes itself from the update event
+		// before it is destroyed.
+		if (timer >= 3) {
+			GlobalCS.GlobalUpDate_Enemy_Shot -= Run;
+			Destroy (gameObject);
+		}
+		timer++;
+	}
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BSShotSP_EX_5_2CS : ENShotBaseCS
+{
+    void Start()
+    {
+        StartBase();
+        ENshot_r = 0.055f;
+
+        // Any rank outside 1 to 4 uses the rank 1 speed.
+        switch (TitleCS.rankSelect)
+        {
+            case 1:
+            default:
+                Move_x = 0.0f;
+                Move_y = -0.2f;
+                break;
+            case 2:
+                Move_x = 0.0f;
+                Move_y = -0.15f;
+                break;
+            case 3:
+                Move_x = 0.0f;
+                Move_y = -0.1f;
+                break;
+            case 4:
+                Move_x = 0.0f;
+                Move_y = -0.075f;
+                break;
+        }
+
+        // Subscribed here and updated only by the shared enemy-shot tick.
+        GlobalCS.GlobalUpDate_Enemy_Shot += Run;
+    }
+
+
+    void Run()
+    {
+        if (!GlobalCS.PauseFlag)
+        {
+            RunBase();
+            // Dialogue clears the shot, and Run is passed as the handler subscribed above.
+            if (GlobalCS.SpeakFlag) { Shot_ExtinctionBase(Run); }
+            EnterTrigger();
+        }
+    }
+
+    void EnterTrigger()
+    {
+        if (!GlobalCS.PauseFlag)
+        {
+            OnTriggerEnter2DBase(Run);
+        }
+    }
+}

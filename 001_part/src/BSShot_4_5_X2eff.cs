@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawn effect: spawns Shot once, then removes itself after three more unpaused ticks.
+/// </summary>
+public class BSShot_4_5_X2eff : MonoBehaviour {
+
+	int timer;
+	public GameObject Shot;
+	GameObject[] DummyObj;
+	// Use this for initialization
+	void Start () {
+		timer = 0;
+		DummyObj = GlobalCS.DummyObj;
+		transform.parent = DummyObj[0].transform;
+		GlobalCS.GlobalUpDate_Enemy_Shot += Run;
+	}
+
+	void Run(){
+		if(!GlobalCS.PauseFlag){
+			if(timer == 0){
+				Object.Instantiate(Shot,new Vector3(transform.position.x,transform.position.y,transform.position.z),transform.localRotation);
+			}
+			if (timer >= 3) {
+				GlobalCS.GlobalUpDate_Enemy_Shot -=Run;
+				Object.Destroy(gameObject);
+			}
+			timer++;
+		}
+	}
+}

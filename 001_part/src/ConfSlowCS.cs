@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ConfSlowCS : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Slow is key binding row 2; selected shows yellow, otherwise dimmed.
+		if (OptionCanvasCS.KeyConfSelect_y == 2) {
+			GetComponent<SpriteRenderer> ().color = new Color (1f, 1, 0, 1);
+		} else {
+			GetComponent<SpriteRenderer>().color = new Color(1f,1,1,0.3f);
+		}
+	}
+}

@@ -1,0 +1,101 @@
+using UnityEngine;
+
+/// <summary>
+/// Descends, stops, then drifts up and to the left after tick 170, firing aimed shots while on
+/// screen.
+/// </summary>
+public class EN_3_001CS : EnemyBaseCS {
+	public GameObject Enemy_Shot_Effect;
+	public GameObject DropItem;
+	private float Coordinate_ang;
+	private float tama_ANG;
+	private Quaternion tama_rotation;
+
+	// Use this for initialization
+	void Start () {
+		StartBase();
+
+		switch(TitleCS.rankSelect) {
+		case (int)TitleCS.RankLable.Easy:
+			ReStart_Shot_Time = 40;
+			break;
+		case (int)TitleCS.RankLable.Nomal:
+			ReStart_Shot_Time = 30;
+			break;
+		case (int)TitleCS.RankLable.Hard:
+			ReStart_Shot_Time = 20;
+			break;
+		default:
+			ReStart_Shot_Time = 10;
+			break;
+		}
+
+		Shot_Start_Time = 70;
+
+		enemy_Life = 75;
+
+		GlobalCS.GlobalUpDate_Enemy += new GlobalCS.Delegate(Run);
+	}
+
+	//----------------------------------アップデート---------------------------------------------------------------------
+	void Run () {
+		if (GlobalCS.PauseFlag) {
+			/*処理停止*/
+		} else {
+			// Falls at 0.07 a tick until y is below -4 or 170 ticks have passed, whichever comes
+			// first.
+			if (transform.position.y >= -4f && moveTime < 170) {
+				move_x = 0f;
+				move_y = -0.07f;
+			} else {
+				move_x = 0f;
+				move_y = 0f;
+			}
+			
+			// This overrides the result above, so after tick 170 it always drifts diagonally
+			// up-left.
+			if (moveTime >= 170) {
+				move_x = -0.025f;
+				move_y = 0.025f;
+			}
+			
+			moveTime++;
+			MoveBase();
+
+			if (GlobalCS.SpeakFlag) {
+				/*移動及び処理しない*/
+			} else {
+							Shot_Start_Time--;
+							if (Shot_Start_Time <= 0) {
+									Shot_Start_Time = ReStart_Shot_Time;
+
+									// No shot is fired below y -5, but the timer still reloads, so
+									// the next chance is a full gap later.
+									if (transform.position.y >= -5f) {
+											Vector3 tarVect = new Vector3 (GlobalCS.Player_x, GlobalCS.Player_y + 0.5f, 0) - transform.position;
+											tarVect.Normalize ();
+											tama_rotation = Quaternion.FromToRotation (Vector3.up, tarVect);
+											// Turned half a turn from the player direction, the
+											// same as the other aimed shooters.
+											tama_rotation.eulerAngles += new Vector3 (0f, 0f, 180f);
+											Instantiate (Enemy_Shot_Effect, new Vector3 (transform.position.x, transform.position.y - 0.5f, 0), tama_rotation);
+											GLSoundCS.Sound_ShotNomal = true;
+									}
+							}
+						}
+
+						atari ();
+			atariStay2D ();
+		}
+	}
+	//-------------------------------------当たり判定------------------------------------
+	void atari() {
+		OnTriggerEnter2DBase(new GlobalCS.Delegate(this.Run) , DropItem );
+	}
+
+	void atariStay2D() {
+		OnTriggerStay2DBase (new GlobalCS.Delegate (this.Run) , DropItem);
+	}
+	//------------------------------------------------------------------------------------
+
+}

@@ -1,0 +1,100 @@
+using UnityEngine;
+
+/// <summary>
+/// Fast craft: moves diagonally down-right for 25 frames, sweeps a half circle in 5-degree steps
+/// from 90 to 270 degrees, then moves diagonally up-right. It fires aimed shots throughout.
+/// </summary>
+public class EN_4_001CS : EnemyBaseCS
+{
+	public GameObject Enemy_Shot_Effect;
+	public GameObject DropItem;
+
+	private float move_x_2;
+	private float move_x_3;
+
+	float tama_ANG;
+	Quaternion tama_rotation;
+
+	void Start()
+	{
+		move_x_2 = 25.0f;
+		move_x_3 = 90;
+
+		StartBase();
+
+		switch(TitleCS.rankSelect)
+		{
+		case 4:
+			ReStart_Shot_Time = 10;
+			break;
+		case 3:
+			ReStart_Shot_Time = 8;
+			break;
+		case 2:
+			ReStart_Shot_Time = 5;
+			break;
+		default:
+			ReStart_Shot_Time = 3;
+			break;
+		}
+		Shot_Start_Time = 20;
+		enemy_Life = 40.0f;
+		GlobalCS.GlobalUpDate_Enemy += Run;
+	}
+
+	void Run()
+	{
+		if (GlobalCS.PauseFlag == false)
+		{
+			if (moveTime <= move_x_2)
+			{
+				move_x = 0.15f;
+				move_y = -0.15f;
+			}
+			else if (move_x_3 <= 270)
+			{
+				// 37 arc frames at 0.175 per frame; y is negated, so the loop turns downward
+				// first.
+				move_x = 0.175f * Mathf.Cos(move_x_3 * Mathf.Deg2Rad);
+				move_y = -(0.175f * Mathf.Sin(move_x_3 * Mathf.Deg2Rad));
+				move_x_3 = move_x_3 + 5.0f;
+			}
+			else
+			{
+				move_x = 0.15f;
+				move_y = 0.15f;
+			}
+			moveTime = moveTime + 1.0f;
+			transform.Translate(move_x, move_y, 0);
+			GlobalCS.Rounding_Pos(gameObject);
+
+			if (GlobalCS.SpeakFlag == false)
+			{
+				Shot_Start_Time--;
+				// No position check here, so shots keep firing every few frames until the craft is
+				// removed.
+				if (Shot_Start_Time <= 0)
+				{
+					Shot_Start_Time = ReStart_Shot_Time;
+					Vector3 targetDir = new Vector3(GlobalCS.Player_x, GlobalCS.Player_y + 0.5f, 0.0f) - transform.position;
+					targetDir = targetDir.normalized;
+					tama_rotation = Quaternion.FromToRotation(Vector3.up, targetDir);
+					tama_rotation.eulerAngles += new Vector3(0, 0, 180);
+					Instantiate(Enemy_Shot_Effect, new Vector3(transform.position.x, transform.position.y - 0.5f, 0.0f), tama_rotation);
+					GLSoundCS.Sound_ShotNomal = true;
+				}
+			}
+
+			atari();
+			atariStay2D();
+		}
+	}
+	void atari()
+	{
+		OnTriggerEnter2DBase(Run, DropItem);
+	}
+	void atariStay2D()
+	{
+		OnTriggerStay2DBase(Run, DropItem);
+	}
+}

@@ -1,0 +1,97 @@
+using UnityEngine;
+/// <summary>
+/// Mirror of EN_EX_013: moves left, half-loops, then returns right.
+/// </summary>
+public class EN_EX_014CS : EnemyBaseCS {
+
+	public GameObject Enemy_Shot_Effect;
+	public GameObject DropItem;
+
+    //移動回転角
+    float move_x_2;
+    float move_x_3;
+
+    //弾発射角
+    float tama_ANG;
+    Quaternion tama_rotation;
+
+	void Start()
+	{
+        // Straight phase lasts 38 frames before the 90 to 270 degree loop.
+        move_x_2 = 37;
+        move_x_3 = 90;
+		StartBase();
+        switch (TitleCS.rankSelect)
+        {
+            case 0: ReStart_Shot_Time = 4; break;//ランクE
+            case 1: ReStart_Shot_Time = 4; break;//ランクC
+        }
+        Shot_Start_Time = 20;
+        enemy_Life = 40;
+        GlobalCS.GlobalUpDate_Enemy += Run;
+		// 更新イベントを登録
+	}
+	void Run()
+	{
+		//ポーズ解除時のみ動く
+		if(!GlobalCS.PauseFlag){
+
+            if (moveTime <= move_x_2)
+            {
+                move_x = -0.15f;
+                move_y = 0;
+            }
+            else if (move_x_3 <= 270)
+            {
+                // Both components negated relative to EN_EX_013, so the loop starts moving left
+                // and curves the other way.
+                move_x = -(0.175f * (Mathf.Sin(move_x_3 * Mathf.PI / 180)));
+                move_y = -(0.175f * (Mathf.Cos(move_x_3 * Mathf.PI / 180)));
+                move_x_3 = move_x_3 + 5;
+            }
+            else
+            {
+                // Exit heads back right along the same row.
+                move_x = 0.15f;
+                move_y = 0;
+            }
+            moveTime++;
+            transform.Translate(move_x, move_y, 0);
+            GlobalCS.Rounding_Pos(gameObject);
+
+            if (GlobalCS.SpeakFlag == false){
+				//会話中は動かない
+				
+				//敵発射
+				//弾発射
+				Shot_Start_Time--;
+				if(Shot_Start_Time <= 0)
+				{
+					Shot_Start_Time= ReStart_Shot_Time;
+                    // Aimed stream every 4 frames at half a unit above the player.
+                    Vector3 toPos = new Vector3(GlobalCS.Player_x, GlobalCS.Player_y + 0.5f, 0) - transform.position;
+                    Vector3 _dir = toPos.normalized;
+
+                    tama_rotation = Quaternion.FromToRotation(Vector3.up, _dir);
+                    tama_rotation.eulerAngles += new Vector3(0, 0, 180);
+
+                    Instantiate(Enemy_Shot_Effect, new Vector3(transform.position.x, transform.position.y - 0.5f, 0), tama_rotation);
+                    GLSoundCS.Sound_ShotNomal = true;// 弾を発射する音
+                }
+			}
+			
+			//当たり判定
+			atari();
+			atariStay2D();
+			
+		}
+	}
+	void atari()
+	{
+		OnTriggerEnter2DBase(Run,DropItem);
+	}
+	void atariStay2D()
+	{
+		OnTriggerStay2DBase(Run,DropItem);
+	}
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+/// <summary>
+/// Same fall speeds as the smaller shots, but with a larger radius of 0.2.
+/// </summary>
+public class STENShot_3_2CS : ENShotBaseCS
+{
+	// Use this for initialization
+	void Start () {
+		StartBase();
+		
+		ENshot_r = 0.2f;
+		switch(TitleCS.rankSelect){
+			case 4:
+				Move_x = 0; Move_y = -0.05f;
+			break;
+			case 3:
+				Move_x = 0; Move_y = -0.075f;
+			break;
+			case 2:
+				Move_x = 0; Move_y = -0.1f;
+			break;
+			case 1:
+			default:
+				Move_x = 0; Move_y = -0.12f;
+			break;
+		}
+		GlobalCS.GlobalUpDate_Enemy_Shot += Run;	
+	}
+	
+	void Run()
+	{
+		if(!GlobalCS.PauseFlag){
+		
+			RunBase();
+			if(GlobalCS.SpeakFlag){
+				Shot_ExtinctionBase(Run);
+			}
+			EnterTrigger();
+		
+		}
+	}
+	void EnterTrigger(){
+		if(!GlobalCS.PauseFlag){
+			OnTriggerEnter2DBase(Run);
+		}
+	}
+}
