@@ -182,6 +182,12 @@ public class GlobalCS : MonoBehaviour {
 	//プレイした回数
 	public static int gamePlayNum;
 
+	//難易度の番号(TitleCS.rankSelect)
+	public const int RANK_VERYHARD = 1;
+	public const int RANK_HARD = 2;
+	public const int RANK_NORMAL = 3;
+	public const int RANK_EASY = 4;
+
 	////////////////////////////
 	///****リプレイ関連変数****///
 	////////////////////////////

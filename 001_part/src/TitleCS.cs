@@ -31,6 +31,8 @@ public class TitleCS : MonoBehaviour
 
     public static bool select_NoExFlag;
 
+    public enum RankLable { Extra = 0, Lunatic = 1, Hard = 2, Nomal = 3, Easy = 4 }
+
     List<string> al = new List<string>();
 
     string line;

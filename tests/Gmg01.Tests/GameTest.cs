@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The game's scripts share statics and the working folder: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Gmg01.Tests
+{
+	/// <summary>
+	/// Each test runs in its own empty working folder, with an empty scene, no keys held and the
+	/// game's statics back at their start values.
+	/// </summary>
+	public abstract class GameTest : IDisposable
+	{
+		readonly string previousDirectory = Directory.GetCurrentDirectory();
+		protected readonly string Dir = Path.Combine(Path.GetTempPath(), "gmg01-" + Guid.NewGuid().ToString("N"));
+
+		protected GameTest()
+		{
+			Directory.CreateDirectory(Dir);
+			Directory.SetCurrentDirectory(Dir);
+			Engine.Reset();
+			Engine.SceneBuilder = null;
+			ResetStatics();
+		}
+
+		public void Dispose()
+		{
+			Directory.SetCurrentDirectory(previousDirectory);
+			Directory.Delete(Dir, true);
+		}
+
+		/// <summary>Sets every static field of the game's scripts to its default, then runs their initialisers again.</summary>
+		static void ResetStatics()
+		{
+			foreach (Type t in typeof(TitleCS).Assembly.GetTypes())
+			{
+				if (t.ContainsGenericParameters) continue;
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, null);
+				if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+			}
+		}
+
+		/// <summary>Copies the shipped bank.unit and data.unit into the working folder.</summary>
+		protected void CopyShippedData()
+		{
+			foreach (string name in new[] { "bank.unit", "data.unit" })
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(Dir, name));
+		}
+
+		protected static void Frames(int count)
+		{
+			for (int i = 0; i < count; i++) Engine.Step();
+		}
+
+		/// <summary>Holds the key for one frame, then leaves it up for the given frames.</summary>
+		protected static void Press(KeyCode key, int framesAfter = 12)
+		{
+			Input.Hold(key);
+			Engine.Step();
+			Input.Release(key);
+			Frames(framesAfter);
+		}
+	}
+}
