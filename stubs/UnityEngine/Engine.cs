@@ -19,6 +19,9 @@ namespace UnityEngine
 		/// <summary>Builds the named scene when the scripts load it; set by the host.</summary>
 		public static Action<string> SceneBuilder;
 
+		/// <summary>The exceptions that scripts threw, in order.</summary>
+		public static readonly List<Exception> Errors = new List<Exception>();
+
 		/// <summary>True once a script has called Application.Quit.</summary>
 		public static bool QuitRequested { get; internal set; }
 
@@ -36,6 +39,7 @@ namespace UnityEngine
 			behaviours.Clear();
 			coroutines.Clear();
 			doomed.Clear();
+			Errors.Clear();
 			pendingScene = null;
 			QuitRequested = false;
 			SceneManager.active = new Scene(sceneName);
@@ -60,12 +64,12 @@ namespace UnityEngine
 				if (!b.started)
 				{
 					b.started = true;
-					b.Call("Start");
+					Run(() => b.Call("Start"));
 				}
-				if (!b.destroyed) b.Call("Update");
+				if (!b.destroyed) Run(() => b.Call("Update"));
 			}
 			foreach (Coroutine c in coroutines.ToArray())
-				if (c.owner.destroyed || !Advance(c)) coroutines.Remove(c);
+				if (c.owner.destroyed || !Run(() => Advance(c))) coroutines.Remove(c);
 			Time.time += Time.deltaTime;
 			foreach (var d in doomed.ToArray())
 			{
@@ -74,6 +78,18 @@ namespace UnityEngine
 				Remove(d.Key);
 			}
 			if (pendingScene != null) LoadPending();
+		}
+
+		/// <summary>As Unity does, an exception in a script is logged (and kept in Errors) and the frame goes on.</summary>
+		static bool Run(Func<object> call)
+		{
+			try { return !false.Equals(call()); }
+			catch (Exception e)
+			{
+				Errors.Add(e);
+				Console.Error.WriteLine(e);
+				return false;
+			}
 		}
 
 		/// <summary>Runs a coroutine to its next yield; a yielded WWW is already done. False when it has ended.</summary>
