@@ -53,7 +53,7 @@ namespace UnityEngine
 
 		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			var copy = new GameObject(source.name.EndsWith("(Clone)") || parent != null ? source.name : source.name + "(Clone)");
+			var copy = new GameObject(parent != null ? source.name : source.name + "(Clone)");
 			copy.tag = source.tag;
 			copy.activeSelf = source.activeSelf;
 			map[source] = copy;
