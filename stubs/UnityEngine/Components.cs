@@ -9,11 +9,18 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
+		AudioClip current;
 		public float volume = 1f;
 		public bool loop;
 
 		public bool isPlaying { get; private set; }
+
+		/// <summary>Setting a clip stops the one playing, as in Unity.</summary>
+		public AudioClip clip
+		{
+			get { return current; }
+			set { current = value; isPlaying = false; }
+		}
 
 		public void Play() { isPlaying = clip != null; }
 
