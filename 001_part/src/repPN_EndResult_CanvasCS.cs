@@ -670,10 +670,10 @@ public class repPN_EndResult_CanvasCS : MonoBehaviour
 	void readfile(){
 		string CurrentDirectory = System.IO.Directory.GetCurrentDirectory();
 		if (System.IO.Directory.Exists (CurrentDirectory + "\\replay")) {
-			// The search pattern ends in a space and searches subfolders too. Only files whose
+			// The search covers subfolders too. Only files whose
 			// bare name matches one of rp_01.unit to rp_10.unit in the switch below get shown; any
 			// other match is skipped.
-			string[] filePaths = Directory.GetFiles (CurrentDirectory + "\\replay", "*.unit " , System.IO.SearchOption.AllDirectories);
+			string[] filePaths = Directory.GetFiles (CurrentDirectory + "\\replay", "*.unit" , System.IO.SearchOption.AllDirectories);
 
 			if (filePaths != null) {	//リプレイファイルがあるなら
 				// .unitファイル名を取得し入力処理を反復

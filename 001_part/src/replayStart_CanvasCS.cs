@@ -1278,7 +1278,7 @@ public class replayStart_CanvasCS : MonoBehaviour
 
             //アプリケーションに同梱しているデータフォルダから全てのファイルを探す。
             //検索オプションには、AllDirectoriesを指定することで、サブフォルダも含めて探してもらえる。
-            string[] files = System.IO.Directory.GetFiles(Directory.GetCurrentDirectory() + "\\replay", "*.unit ", System.IO.SearchOption.AllDirectories);
+            string[] files = System.IO.Directory.GetFiles(Directory.GetCurrentDirectory() + "\\replay", "*.unit", System.IO.SearchOption.AllDirectories);
 
             // Rows with no matching file are never written, so they keep whatever text the canvas
             // labels already hold.
