@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The game's scripts share statics and the working folder: one test at a time.
@@ -64,6 +66,43 @@ namespace Gmg01.Tests
 			Engine.Step();
 			Input.Release(key);
 			Frames(framesAfter);
+		}
+
+		/// <summary>The cells of the 13 x 5 letter grid of the name entry screens, as the prefabs name their Texts.</summary>
+		protected static readonly string[] LetterGrid =
+			"ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789".Select(c => c.ToString())
+				.Concat(new[] { "spe", "del", "end" }).ToArray();
+
+		/// <summary>Adds the script and gives its empty public prefab fields blank placeholders, as GameHost does.</summary>
+		protected static T AddWithPlaceholders<T>(GameObject obj) where T : Component
+		{
+			T script = obj.AddComponent<T>();
+			foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (f.GetValue(script) != null) continue;
+				if (f.FieldType == typeof(GameObject)) f.SetValue(script, Engine.Prefab(f.Name));
+				else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(script, Engine.Prefab(f.Name).AddComponent(f.FieldType));
+			}
+			return script;
+		}
+
+		/// <summary>A canvas with a child Text for each name, in the scene or, as a prefab, outside it.</summary>
+		protected static Canvas TextCanvas(string name, bool prefab, params string[] texts)
+		{
+			Func<string, GameObject> make = n => prefab ? Engine.Prefab(n) : new GameObject(n);
+			GameObject root = make(name);
+			foreach (string t in texts)
+			{
+				GameObject child = make(t);
+				child.AddComponent<Text>();
+				child.transform.SetParent(root.transform, false);
+			}
+			return root.AddComponent<Canvas>();
+		}
+
+		protected static Text TextOf(Canvas canvas, string child)
+		{
+			return canvas.transform.Find(child).GetComponent<Text>();
 		}
 	}
 }
