@@ -19,7 +19,7 @@ public class HiteffectCS : MonoBehaviour {
 	void Update () {
 
         // It grows by 2 and fades by 0.1 per frame: 9 frames (size 18, alpha 0.1), then Destroy.
-        if (size <= 15)
+        if (size <= 16)
         {
 
             size += 2;
