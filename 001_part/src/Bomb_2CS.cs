@@ -25,8 +25,6 @@ public class Bomb_2CS : MonoBehaviour
         particle.Play();
         Scale_x = 0.025f;
         transform.localScale = new Vector3(Scale_x, 1f, 1f); //爆発の演出をしたいので最初は小さくして、何行か下のif文で少しずつ大きくする
-        // The position is set once here, but Run never writes transform.position, so the bomb
-        // stays where it was spawned.
         transform.position = new Vector3(Move_x, Move_y, 0); //最初の一回も行う
         GlobalCS.GlobalUpDate_Player_Shot += Run;
     }
@@ -42,6 +40,7 @@ public class Bomb_2CS : MonoBehaviour
             //抜刀項ににくっつけたい
             Move_x = GlobalCS.Player_x;
             Move_y = GlobalCS.Player_y + 1f;
+            transform.position = new Vector3(Move_x, Move_y, 0);
             if (bombTime <= 10 && particle != null)
             {
                 particle.Stop();
@@ -78,8 +77,6 @@ public class Bomb_2CS : MonoBehaviour
         }
         else
         {
-            // While paused it is moved off screen; it does not come back until the player position
-            // is next applied.
             transform.position = new Vector3(-50f, 0, 0); //自分だけ移動させた
         }
 
