@@ -52,6 +52,27 @@ namespace Gmg01.Tests
 				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(Dir, name));
 		}
 
+		/// <summary>
+		/// The MainGame scene as GameHost builds it, with GlobalCS alone on its root: the DummyObj-tagged
+		/// parent, every prefab field a blank placeholder, and the ship prefab (tagged Player_Rin, with the
+		/// given components) for both ships. Runs one frame: GlobalCS starts and spawns the ship.
+		/// </summary>
+		protected static void StartStage(params Type[] shipComponents)
+		{
+			new GameObject("DummyObj").tag = "DummyObj";
+			GameObject ship = Engine.Prefab("Player_Rin");
+			ship.tag = "Player_Rin";
+			foreach (Type t in shipComponents) ship.AddComponent(t);
+			var root = new GameObject("MainGame");
+			root.SetActive(false);
+			var global = root.AddComponent<GlobalCS>();
+			foreach (FieldInfo f in typeof(GlobalCS).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+				f.SetValue(global, f.FieldType == typeof(GameObject) ? Engine.Prefab(f.Name) : (object)Engine.Prefab(f.Name).AddComponent(f.FieldType));
+			global.Player_Rin = global.Player_Rin_2 = ship;
+			root.SetActive(true);
+			Engine.Step();
+		}
+
 		protected static void Frames(int count)
 		{
 			for (int i = 0; i < count; i++) Engine.Step();
