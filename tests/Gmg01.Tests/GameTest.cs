@@ -52,6 +52,36 @@ namespace Gmg01.Tests
 				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(Dir, name));
 		}
 
+		/// <summary>
+		/// The MainGame scene as GameHost builds it: its root with the scene's scripts, their empty public
+		/// fields given blank placeholders, the DummyObj-tagged parent and the shipped data. Its first frame
+		/// is not yet run, so a test can still set the scripts' fields.
+		/// </summary>
+		protected GameObject MainGame()
+		{
+			CopyShippedData();
+			var root = new GameObject("MainGame");
+			root.SetActive(false);
+			foreach (Type t in new[] { typeof(GlobalCS), typeof(MainSTGStoryCS), typeof(MainStoryCS), typeof(CanvasConfig), typeof(AudioSource), typeof(StageBGMCS) })
+				Placeholders(root.AddComponent(t));
+			new GameObject("DummyObj").tag = "DummyObj";
+			root.SetActive(true);
+			return root;
+		}
+
+		/// <summary>Gives each empty public GameObject, component or clip field a blank placeholder named after the field.</summary>
+		protected static T Placeholders<T>(T script) where T : Component
+		{
+			foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (f.GetValue(script) != null) continue;
+				if (f.FieldType == typeof(GameObject)) f.SetValue(script, Engine.Prefab(f.Name));
+				else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(script, Engine.Prefab(f.Name).AddComponent(f.FieldType));
+				else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip { name = f.Name });
+			}
+			return script;
+		}
+
 		protected static void Frames(int count)
 		{
 			for (int i = 0; i < count; i++) Engine.Step();
