@@ -457,6 +457,7 @@ public partial class MainSTGStoryCS : MonoBehaviour
                 break;
             case 5200://ボス撃破時の暗部
                 if (GlobalCS.practiceFlag == "PL") { }
+                else
                 Instantiate(Plane_Black, new Vector3(-3.5f, 0.0f, 0.0f), transform.rotation);
                 break;
             case 5500:
