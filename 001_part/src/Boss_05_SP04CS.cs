@@ -168,9 +168,9 @@ public class Boss_05_SP04CS : BossBase
 					tama_rotation_2.eulerAngles += new Vector3(0, 0, 180);
 					Instantiate(Enemy_Shot_2, new Vector3(this.transform.position.x, this.transform.position.y + Shot_Coordinate_y, 0), tama_rotation_2);
 					tama_rotation_2.eulerAngles += new Vector3(0, 0, -tama_ANG_4);
-					Instantiate(Enemy_Shot_3, new Vector3(this.transform.position.x, this.transform.position.y + Shot_Coordinate_y, 0), tama_rotation);
-					tama_rotation.eulerAngles += new Vector3(0, 0, tama_ANG_4 * 2);
-					Instantiate(Enemy_Shot_3, new Vector3(this.transform.position.x, this.transform.position.y + Shot_Coordinate_y, 0), tama_rotation);
+					Instantiate(Enemy_Shot_3, new Vector3(this.transform.position.x, this.transform.position.y + Shot_Coordinate_y, 0), tama_rotation_2);
+					tama_rotation_2.eulerAngles += new Vector3(0, 0, tama_ANG_4 * 2);
+					Instantiate(Enemy_Shot_3, new Vector3(this.transform.position.x, this.transform.position.y + Shot_Coordinate_y, 0), tama_rotation_2);
 					GLSoundCS.Sound_ShotNomal = true;
 				}
 				

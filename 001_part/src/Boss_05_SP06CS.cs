@@ -131,6 +131,7 @@ public class Boss_05_SP06CS : BossBase
 	{
 		//1個目弾発射
 
+		Shot_Start_Time_04--;
 		if(Shot_Start_Time_04 == 0)
 		{
 			Instantiate(Enemy_Shot, new Vector3(-3, 3, 0), this.transform.rotation);//rotation追加
