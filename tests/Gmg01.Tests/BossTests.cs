@@ -46,7 +46,7 @@ namespace Gmg01.Tests
 
 			while (!GlobalCS.SpeakFlag) Engine.Step();
 			while (GlobalCS.SpeakFlag) Press(KeyCode.Z, 15);
-			// The boss takes no hits until its entry timer has run out.
+			// Its entry timer runs 251 frames before it can be hit.
 			Frames(251);
 			Assert.Equal(6000f, GlobalCS.BossLifeGauge);
 			Assert.Equal("★★", Shown(canvas, "SpellNumber"));

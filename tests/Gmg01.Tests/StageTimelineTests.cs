@@ -84,6 +84,7 @@ namespace Gmg01.Tests
 			Assert.True(GlobalCS.practiceStoryEnd);
 			Assert.True(GlobalCS.gameOverReplayFlag);
 			Assert.Equal(1, GlobalCS.StageFlag);
+			Assert.Empty(Engine.Errors);
 		}
 	}
 }
