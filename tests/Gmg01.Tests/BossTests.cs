@@ -7,11 +7,6 @@ namespace Gmg01.Tests
 {
 	public class BossTests : GameTest
 	{
-		static GameObject[] Live(string prefab)
-		{
-			return Engine.Objects.Where(o => o.name == prefab + "(Clone)").ToArray();
-		}
-
 		/// <summary>The scene's boss canvas: BossCanvasCS with the three texts it looks up by name.</summary>
 		static Canvas BossCanvas()
 		{

@@ -8,11 +8,6 @@ namespace Gmg01.Tests
 {
 	public class DialogueTests : GameTest
 	{
-		static GameObject[] Live(string prefab)
-		{
-			return Engine.Objects.Where(o => o.name == prefab + "(Clone)").ToArray();
-		}
-
 		static string StoryText()
 		{
 			return Assert.Single(Live("CanvasSpeak")).transform.Find("StoryText").GetComponent<Text>().text;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -80,6 +81,12 @@ namespace Gmg01.Tests
 				else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip { name = f.Name });
 			}
 			return script;
+		}
+
+		/// <summary>The live copies the scripts have made of the named prefab.</summary>
+		protected static GameObject[] Live(string prefab)
+		{
+			return Engine.Objects.Where(o => o.name == prefab + "(Clone)").ToArray();
 		}
 
 		protected static void Frames(int count)

@@ -6,11 +6,6 @@ namespace Gmg01.Tests
 {
 	public class StageTimelineTests : GameTest
 	{
-		static GameObject[] Live(string prefab)
-		{
-			return Engine.Objects.Where(o => o.name == prefab + "(Clone)").ToArray();
-		}
-
 		/// <summary>
 		/// Runs frames until the frame that reads the given stage time is done, reading each dialogue
 		/// through with the shot key, and ending the boss fight as its last form does when it falls
