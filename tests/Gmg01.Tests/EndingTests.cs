@@ -20,12 +20,12 @@ namespace Gmg01.Tests
 				case "EndResult":
 					// The replay prompt EndResultCS.repSelectCanvas carries.
 					Canvas prompt = TextCanvas("repSelectCanvas", true, "Yes", "No");
-					AddWithPlaceholders<Q_rep_EndResult_SaveCS>(prompt.gameObject).canvas = prompt;
-					AddWithPlaceholders<EndResultCS>(root).repSelectCanvas = prompt.gameObject;
+					Placeholders(prompt.gameObject.AddComponent<Q_rep_EndResult_SaveCS>()).canvas = prompt;
+					Placeholders(root.AddComponent<EndResultCS>()).repSelectCanvas = prompt.gameObject;
 					break;
 				case "Title":
-					AddWithPlaceholders<TitleCS>(root);
-					AddWithPlaceholders<Select_objCS>(root);
+					Placeholders(root.AddComponent<TitleCS>());
+					Placeholders(root.AddComponent<Select_objCS>());
 					break;
 			}
 		}
@@ -45,7 +45,7 @@ namespace Gmg01.Tests
 			TitleCS.PlayerSelectNum = 0;
 			Engine.SceneBuilder = BuildScene;
 			Canvas story = TextCanvas("Canvas", false, "Text");
-			AddWithPlaceholders<CanvasEndstory>(new GameObject("ClearStory")).canvas = story;
+			Placeholders(new GameObject("ClearStory").AddComponent<CanvasEndstory>()).canvas = story;
 
 			Frames(1);
 			Assert.Equal("翌朝", TextOf(story, "Text").text);

@@ -67,12 +67,46 @@ namespace Gmg01.Tests
 			foreach (Type t in shipComponents) ship.AddComponent(t);
 			var root = new GameObject("MainGame");
 			root.SetActive(false);
-			var global = root.AddComponent<GlobalCS>();
-			foreach (FieldInfo f in typeof(GlobalCS).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-				f.SetValue(global, f.FieldType == typeof(GameObject) ? Engine.Prefab(f.Name) : (object)Engine.Prefab(f.Name).AddComponent(f.FieldType));
+			var global = Placeholders(root.AddComponent<GlobalCS>());
 			global.Player_Rin = global.Player_Rin_2 = ship;
 			root.SetActive(true);
 			Engine.Step();
+		}
+
+		/// <summary>
+		/// The MainGame scene as GameHost builds it: its root with the scene's scripts, their empty public
+		/// fields given blank placeholders, the DummyObj-tagged parent and the shipped data. Its first frame
+		/// is not yet run, so a test can still set the scripts' fields.
+		/// </summary>
+		protected GameObject MainGame()
+		{
+			CopyShippedData();
+			var root = new GameObject("MainGame");
+			root.SetActive(false);
+			foreach (Type t in new[] { typeof(GlobalCS), typeof(MainSTGStoryCS), typeof(MainStoryCS), typeof(CanvasConfig), typeof(AudioSource), typeof(StageBGMCS) })
+				Placeholders(root.AddComponent(t));
+			new GameObject("DummyObj").tag = "DummyObj";
+			root.SetActive(true);
+			return root;
+		}
+
+		/// <summary>Gives each empty public GameObject, component or clip field a blank placeholder named after the field.</summary>
+		protected static T Placeholders<T>(T script) where T : Component
+		{
+			foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (f.GetValue(script) != null) continue;
+				if (f.FieldType == typeof(GameObject)) f.SetValue(script, Engine.Prefab(f.Name));
+				else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(script, Engine.Prefab(f.Name).AddComponent(f.FieldType));
+				else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip { name = f.Name });
+			}
+			return script;
+		}
+
+		/// <summary>The live copies the scripts have made of the named prefab.</summary>
+		protected static GameObject[] Live(string prefab)
+		{
+			return Engine.Objects.Where(o => o.name == prefab + "(Clone)").ToArray();
 		}
 
 		protected static void Frames(int count)
@@ -93,19 +127,6 @@ namespace Gmg01.Tests
 		protected static readonly string[] LetterGrid =
 			"ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789".Select(c => c.ToString())
 				.Concat(new[] { "spe", "del", "end" }).ToArray();
-
-		/// <summary>Adds the script and gives its empty public prefab fields blank placeholders, as GameHost does.</summary>
-		protected static T AddWithPlaceholders<T>(GameObject obj) where T : Component
-		{
-			T script = obj.AddComponent<T>();
-			foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-			{
-				if (f.GetValue(script) != null) continue;
-				if (f.FieldType == typeof(GameObject)) f.SetValue(script, Engine.Prefab(f.Name));
-				else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(script, Engine.Prefab(f.Name).AddComponent(f.FieldType));
-			}
-			return script;
-		}
 
 		/// <summary>A canvas with a child Text for each name, in the scene or, as a prefab, outside it.</summary>
 		protected static Canvas TextCanvas(string name, bool prefab, params string[] texts)

@@ -44,14 +44,14 @@ namespace Gmg01.Tests
 			// The prompt GlobalCS.repSelectCanvas carries; its No opens the ranking name entry.
 			Canvas entry = TextCanvas("RankingCanvas", true, LetterGrid.Concat(Enumerable.Range(1, 10)
 				.SelectMany(n => new[] { "playerName" + n, "score" + n })).ToArray());
-			AddWithPlaceholders<rankPlayerNameCanvasCS>(entry.gameObject).canvas = entry;
+			Placeholders(entry.gameObject.AddComponent<rankPlayerNameCanvasCS>()).canvas = entry;
 			Canvas prompt = TextCanvas("repSelectCanvas", true, "Yes", "No");
-			Q_repSaveCS q = AddWithPlaceholders<Q_repSaveCS>(prompt.gameObject);
+			Q_repSaveCS q = Placeholders(prompt.gameObject.AddComponent<Q_repSaveCS>());
 			q.canvas = prompt;
 			q.RankingCanvas = entry;
 			var root = new GameObject("MainGame");
-			AddWithPlaceholders<GlobalCS>(root).repSelectCanvas = prompt;
-			AddWithPlaceholders<CanvasConfig>(root);
+			Placeholders(root.AddComponent<GlobalCS>()).repSelectCanvas = prompt;
+			Placeholders(root.AddComponent<CanvasConfig>());
 
 			Frames(1);
 			CanvasConfig.SUMScore = 700;
@@ -80,7 +80,7 @@ namespace Gmg01.Tests
 			Engine.SceneBuilder = scene =>
 			{
 				board = TextCanvas("Canvas", false, "PLName01", "Score01", "PLName02", "Score02");
-				AddWithPlaceholders<ScoreCanvasCS>(new GameObject(scene)).canvas = board;
+				Placeholders(new GameObject(scene).AddComponent<ScoreCanvasCS>()).canvas = board;
 			};
 			SceneManager.LoadScene("Score");
 			Frames(1);

@@ -14,9 +14,9 @@ namespace Gmg01.Tests
 		{
 			Canvas entry = TextCanvas("repPlayNameCanvas", true, LetterGrid.Concat(Enumerable.Range(1, 10)
 				.SelectMany(n => new[] { "playerName", "DateTime", "Rank", "Stage" }.Select(s => s + n.ToString("00")))).ToArray());
-			AddWithPlaceholders<repPlayNameCanvasCS>(entry.gameObject).canvas = entry;
+			Placeholders(entry.gameObject.AddComponent<repPlayNameCanvasCS>()).canvas = entry;
 			Canvas prompt = TextCanvas("repSelectCanvas", true, "Yes", "No");
-			Q_repSaveCS q = AddWithPlaceholders<Q_repSaveCS>(prompt.gameObject);
+			Q_repSaveCS q = Placeholders(prompt.gameObject.AddComponent<Q_repSaveCS>());
 			q.canvas = prompt;
 			q.repcanvas = entry;
 			return prompt;
@@ -28,7 +28,7 @@ namespace Gmg01.Tests
 			CopyShippedData();
 			TitleCS.PlayerSelectNum = 0;
 			TitleCS.rankSelect = GlobalCS.RANK_HARD;
-			AddWithPlaceholders<GlobalCS>(new GameObject("MainGame")).repSelectCanvas = SavePrompt();
+			Placeholders(new GameObject("MainGame").AddComponent<GlobalCS>()).repSelectCanvas = SavePrompt();
 
 			Frames(10);
 			Input.Hold(KeyCode.Z);
@@ -71,9 +71,9 @@ namespace Gmg01.Tests
 			// Left over from an earlier run: the replay's header must set them.
 			TitleCS.PlayerSelectNum = 1;
 			TitleCS.rankSelect = 4;
-			Engine.SceneBuilder = scene => { if (scene == "MainGame") AddWithPlaceholders<GlobalCS>(new GameObject("MainGame")); };
+			Engine.SceneBuilder = scene => { if (scene == "MainGame") Placeholders(new GameObject("MainGame").AddComponent<GlobalCS>()); };
 			Canvas list = TextCanvas("Canvas", false, "playerName01", "DateTime01", "Rank01", "Stage01");
-			AddWithPlaceholders<replayStart_CanvasCS>(new GameObject("Replay")).canvas = list;
+			Placeholders(new GameObject("Replay").AddComponent<replayStart_CanvasCS>()).canvas = list;
 
 			Frames(1);
 			Assert.Equal(new[] { "RIN", "2024/05/01_12:34", "麟 風符", "Hard" },
