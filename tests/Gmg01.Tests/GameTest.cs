@@ -128,6 +128,18 @@ namespace Gmg01.Tests
 			"ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789".Select(c => c.ToString())
 				.Concat(new[] { "spe", "del", "end" }).ToArray();
 
+		/// <summary>Types AB on the name entry's letter grid, then chooses END (up from A, then left twice).</summary>
+		protected static void TypeABAndEnd()
+		{
+			Press(KeyCode.Z);          // A
+			Press(KeyCode.RightArrow);
+			Press(KeyCode.Z);          // B
+			Press(KeyCode.UpArrow);
+			Press(KeyCode.LeftArrow);
+			Press(KeyCode.LeftArrow);
+			Press(KeyCode.Z);          // END
+		}
+
 		/// <summary>A canvas with a child Text for each name, in the scene or, as a prefab, outside it.</summary>
 		protected static Canvas TextCanvas(string name, bool prefab, params string[] texts)
 		{

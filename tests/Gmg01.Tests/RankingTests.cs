@@ -60,13 +60,7 @@ namespace Gmg01.Tests
 			Frames(100);
 			Press(KeyCode.RightArrow);
 			Press(KeyCode.Z);          // No replay: the ranking name entry opens
-			Press(KeyCode.Z);          // A
-			Press(KeyCode.RightArrow);
-			Press(KeyCode.Z);          // B
-			Press(KeyCode.UpArrow);
-			Press(KeyCode.LeftArrow);
-			Press(KeyCode.LeftArrow);
-			Press(KeyCode.Z);          // END
+			TypeABAndEnd();
 
 			data = File.ReadAllBytes(Path.Combine(Dir, "data.unit"));
 			Assert.Equal(6600, data.Length);

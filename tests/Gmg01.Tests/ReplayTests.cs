@@ -41,13 +41,7 @@ namespace Gmg01.Tests
 			Press(KeyCode.Z);          // Yes, save a replay
 			Press(KeyCode.DownArrow);  // slot 2
 			Press(KeyCode.Z);
-			Press(KeyCode.Z);          // A
-			Press(KeyCode.RightArrow);
-			Press(KeyCode.Z);          // B
-			Press(KeyCode.UpArrow);
-			Press(KeyCode.LeftArrow);
-			Press(KeyCode.LeftArrow);
-			Press(KeyCode.Z);          // END
+			TypeABAndEnd();
 
 			Assert.Empty(Engine.Errors);
 			string[] lines = File.ReadAllLines(Path.Combine(Dir, "replay", "rp_02.unit"));
