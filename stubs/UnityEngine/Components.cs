@@ -11,7 +11,6 @@ namespace UnityEngine
 	{
 		AudioClip current;
 		public float volume = 1f;
-		public bool loop;
 
 		public bool isPlaying { get; private set; }
 
@@ -57,8 +56,6 @@ namespace UnityEngine
 		readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
 		public void SetBool(string name, bool value) { bools[name] = value; }
-
-		public bool GetBool(string name) { bool v; return bools.TryGetValue(name, out v) && v; }
 	}
 
 	public class ParticleSystem : Component
@@ -80,8 +77,6 @@ namespace UnityEngine
 		readonly string path;
 
 		public string error { get; private set; }
-
-		public bool isDone { get { return true; } }
 
 		public WWW(string url)
 		{

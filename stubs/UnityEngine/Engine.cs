@@ -46,7 +46,6 @@ namespace UnityEngine
 			Input.Reset();
 			Resources.cache.Clear();
 			Time.time = 0;
-			Time.frameCount = 0;
 			Time.timeScale = 1;
 		}
 
@@ -57,7 +56,6 @@ namespace UnityEngine
 		public static void Step()
 		{
 			Input.NextFrame();
-			Time.frameCount++;
 			foreach (MonoBehaviour b in behaviours.ToArray())
 			{
 				if (b.destroyed || !b.enabled || !b.gameObject.activeInHierarchy) continue;
@@ -136,8 +134,6 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 
 		public static float time { get; internal set; }
-
-		public static int frameCount { get; internal set; }
 
 		/// <summary>A frame at 60 frames a second, scaled by timeScale.</summary>
 		public static float deltaTime { get { return timeScale / 60f; } }

@@ -33,7 +33,7 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return this; } }
 
-		public bool activeInHierarchy
+		internal bool activeInHierarchy
 		{
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
@@ -84,8 +84,6 @@ namespace UnityEngine
 			return components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed);
 		}
 
-		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
-
 		/// <summary>Calls the named method on every behaviour of this object that has it.</summary>
 		public void SendMessage(string methodName, object value)
 		{
@@ -112,8 +110,6 @@ namespace UnityEngine
 		{
 			return Live().FirstOrDefault(o => o.tag == tag);
 		}
-
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 	}
 
 	public class Component : Object
@@ -129,8 +125,6 @@ namespace UnityEngine
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-
-		public bool CompareTag(string tag) { return gameObject.tag == tag; }
 	}
 
 	public class Behaviour : Component

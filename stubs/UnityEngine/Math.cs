@@ -9,13 +9,6 @@ namespace UnityEngine
 		public float x, y;
 
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
-
-		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
 	}
 
 	public struct Vector3
@@ -152,7 +145,6 @@ namespace UnityEngine
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
-		public static float Abs(float f) { return Math.Abs(f); }
 	}
 
 	public struct Color
@@ -160,7 +152,6 @@ namespace UnityEngine
 		public float r, g, b, a;
 
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
 	}
@@ -193,7 +184,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>A number from 0 to 1, both included.</summary>
-		public static float value { get { return (Next() & 0x7FFFFF) / (float)0x7FFFFF; } }
+		static float value { get { return (Next() & 0x7FFFFF) / (float)0x7FFFFF; } }
 
 		public static float Range(float min, float max) { return min + (max - min) * value; }
 

@@ -30,11 +30,6 @@ namespace UnityEngine
 
 		public override string ToString() { return name; }
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return Instantiate(original, Vector3.zero, Quaternion.identity);
-		}
-
 		/// <summary>Copies the object with its children and components, as a new root at the given place.</summary>
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum Space { World, Self }
-
 	public class Transform : Component, IEnumerable
 	{
 		internal readonly List<Transform> children = new List<Transform>();
@@ -35,10 +33,6 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-
-		public int childCount { get { return children.Count; } }
-
-		public Transform GetChild(int index) { return children[index]; }
 
 		public Transform Find(string name)
 		{
@@ -88,19 +82,15 @@ namespace UnityEngine
 			set { localRotation = Quaternion.Euler(value); }
 		}
 
-		public void Translate(Vector3 translation, Space relativeTo = Space.Self)
+		/// <summary>Moves along the object's own axes.</summary>
+		public void Translate(Vector3 translation)
 		{
-			position += relativeTo == Space.Self ? rotation * translation : translation;
+			position += rotation * translation;
 		}
 
-		public void Translate(float x, float y, float z, Space relativeTo = Space.Self)
+		public void Translate(float x, float y, float z)
 		{
-			Translate(new Vector3(x, y, z), relativeTo);
-		}
-
-		public void Rotate(float xAngle, float yAngle, float zAngle)
-		{
-			localRotation = localRotation * Quaternion.Euler(xAngle, yAngle, zAngle);
+			Translate(new Vector3(x, y, z));
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Gmg01.Tests
 	{
 		static readonly Type[] Ship01 = { typeof(Animator), typeof(SpriteRenderer), typeof(Player_01CS) };
 
-		static GameObject Ship() { return GameObject.FindWithTag("Player_Rin"); }
+		static GameObject Ship() { return GameObject.FindGameObjectWithTag("Player_Rin"); }
 
 		static int Count(string name) { return Engine.Objects.Count(o => o.name == name); }
 
@@ -133,7 +133,7 @@ namespace Gmg01.Tests
 			Frames(5);
 			Input.Release(KeyCode.RightArrow);
 			Frames(1);
-			GameObject bomb = GameObject.FindWithTag("Bomb");
+			GameObject bomb = GameObject.FindGameObjectWithTag("Bomb");
 			Assert.Equal(-3f + 5 * 0.16f, GlobalCS.Player_x, 2);
 			Assert.Equal(new Vector3(GlobalCS.Player_x, GlobalCS.Player_y + 1f, 0), bomb.transform.position);
 
