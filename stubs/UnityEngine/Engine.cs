@@ -67,7 +67,11 @@ namespace UnityEngine
 				if (!b.destroyed) Run(() => b.Call("Update"));
 			}
 			foreach (Coroutine c in coroutines.ToArray())
-				if (c.owner.destroyed || !Run(() => Advance(c))) coroutines.Remove(c);
+			{
+				bool going = false;
+				if (!c.owner.destroyed) Run(() => going = Advance(c));
+				if (!going) coroutines.Remove(c);
+			}
 			Time.time += Time.deltaTime;
 			foreach (var d in doomed.ToArray())
 			{
@@ -79,14 +83,13 @@ namespace UnityEngine
 		}
 
 		/// <summary>As Unity does, an exception in a script is logged (and kept in Errors) and the frame goes on.</summary>
-		static bool Run(Func<object> call)
+		static void Run(Action call)
 		{
-			try { return !false.Equals(call()); }
+			try { call(); }
 			catch (Exception e)
 			{
 				Errors.Add(e);
 				Console.Error.WriteLine(e);
-				return false;
 			}
 		}
 
