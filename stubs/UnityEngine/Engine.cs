@@ -69,7 +69,8 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines.ToArray())
 			{
 				bool going = false;
-				if (!c.owner.destroyed) Run(() => going = Advance(c));
+				// A yielded WWW is already done, so each coroutine just runs on to its next yield.
+				if (!c.owner.destroyed) Run(() => going = c.routine.MoveNext());
 				if (!going) coroutines.Remove(c);
 			}
 			Time.time += Time.deltaTime;
@@ -91,12 +92,6 @@ namespace UnityEngine
 				Errors.Add(e);
 				Console.Error.WriteLine(e);
 			}
-		}
-
-		/// <summary>Runs a coroutine to its next yield; a yielded WWW is already done. False when it has ended.</summary>
-		internal static bool Advance(Coroutine c)
-		{
-			return c.routine.MoveNext();
 		}
 
 		internal static void ScheduleDestroy(Object obj, float when)

@@ -171,7 +171,7 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			var c = new Coroutine(this, routine);
-			if (Engine.Advance(c)) Engine.coroutines.Add(c);
+			if (routine.MoveNext()) Engine.coroutines.Add(c);
 			return c;
 		}
 	}
