@@ -165,19 +165,19 @@ public class BSShotSP3_2_1CS : ENShotBaseCS {
 				// about 1.571.
 				angle = Mathf.PI * shot_i.transform.eulerAngles.z / 180;
 
-				// The corners are rotated about the world origin, not about the shot, using the
-				// standard 2D rotation.
-				x_shot1 = shot_x1 * Mathf.Cos(angle) - shot_y1 * Mathf.Sin(angle);
-				y_shot1 = shot_x1 * Mathf.Sin(angle) + shot_y1 * Mathf.Cos(angle);
+				// The corners are rotated about the shot centre, using the standard 2D rotation.
+				Vector3 shot_pos = shot_i.transform.position;
+				x_shot1 = shot_pos.x + (shot_x1 - shot_pos.x) * Mathf.Cos(angle) - (shot_y1 - shot_pos.y) * Mathf.Sin(angle);
+				y_shot1 = shot_pos.y + (shot_x1 - shot_pos.x) * Mathf.Sin(angle) + (shot_y1 - shot_pos.y) * Mathf.Cos(angle);
 
-				x_shot2 = shot_x2 * Mathf.Cos(angle) - shot_y2 * Mathf.Sin(angle);
-				y_shot2 = shot_x2 * Mathf.Sin(angle) + shot_y2 * Mathf.Cos(angle);
+				x_shot2 = shot_pos.x + (shot_x2 - shot_pos.x) * Mathf.Cos(angle) - (shot_y2 - shot_pos.y) * Mathf.Sin(angle);
+				y_shot2 = shot_pos.y + (shot_x2 - shot_pos.x) * Mathf.Sin(angle) + (shot_y2 - shot_pos.y) * Mathf.Cos(angle);
 
-				x_shot3 = shot_x3 * Mathf.Cos(angle) - shot_y3 * Mathf.Sin(angle);
-				y_shot3 = shot_x3 * Mathf.Sin(angle) + shot_y3 * Mathf.Cos(angle);
+				x_shot3 = shot_pos.x + (shot_x3 - shot_pos.x) * Mathf.Cos(angle) - (shot_y3 - shot_pos.y) * Mathf.Sin(angle);
+				y_shot3 = shot_pos.y + (shot_x3 - shot_pos.x) * Mathf.Sin(angle) + (shot_y3 - shot_pos.y) * Mathf.Cos(angle);
 
-				x_shot4 = shot_x4 * Mathf.Cos(angle) - shot_y4 * Mathf.Sin(angle);
-				y_shot4 = shot_x4 * Mathf.Sin(angle) + shot_y4 * Mathf.Cos(angle);
+				x_shot4 = shot_pos.x + (shot_x4 - shot_pos.x) * Mathf.Cos(angle) - (shot_y4 - shot_pos.y) * Mathf.Sin(angle);
+				y_shot4 = shot_pos.y + (shot_x4 - shot_pos.x) * Mathf.Sin(angle) + (shot_y4 - shot_pos.y) * Mathf.Cos(angle);
 
 				shot_A = new Vector2 (x_shot1, y_shot1);
 				shot_B = new Vector2 (x_shot2, y_shot2);
@@ -201,9 +201,9 @@ public class BSShotSP3_2_1CS : ENShotBaseCS {
 				c1 = shot_AB.x * shot_BP.y - shot_AB.y * shot_BP.x;
 				c2 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
 				c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
-				c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-				c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
-				c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
+				c4 = shot_CA.y * shot_CP.x - shot_CA.x * shot_CP.y;
+				c5 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
+				c6 = (shot_A.x - shot_D.x) * shot_AP.y - (shot_A.y - shot_D.y) * shot_AP.x;
 
 				// Every player shot that covers the beam spawns another bullet, so several can
 				// appear in one update.
