@@ -394,17 +394,17 @@ public class BossBase : MonoBehaviour
                 //　オブジェクトの回転から座標値を取得
                 angle = Mathf.PI * Shot.transform.eulerAngles.z / 180.0f;
 
-                x_shot1 = shot_x1 * Mathf.Cos(angle) - shot_y1 * Mathf.Sin(angle);
-                y_shot1 = shot_x1 * Mathf.Sin(angle) + shot_y1 * Mathf.Cos(angle);
+                x_shot1 = Shot.transform.position.x + (shot_x1 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y1 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot1 = Shot.transform.position.y + (shot_x1 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y1 - Shot.transform.position.y) * Mathf.Cos(angle);
 
-                x_shot2 = shot_x2 * Mathf.Cos(angle) - shot_y2 * Mathf.Sin(angle);
-                y_shot2 = shot_x2 * Mathf.Sin(angle) + shot_y2 * Mathf.Cos(angle);
+                x_shot2 = Shot.transform.position.x + (shot_x2 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y2 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot2 = Shot.transform.position.y + (shot_x2 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y2 - Shot.transform.position.y) * Mathf.Cos(angle);
 
-                x_shot3 = shot_x3 * Mathf.Cos(angle) - shot_y3 * Mathf.Sin(angle);
-                y_shot3 = shot_x3 * Mathf.Sin(angle) + shot_y3 * Mathf.Cos(angle);
+                x_shot3 = Shot.transform.position.x + (shot_x3 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y3 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot3 = Shot.transform.position.y + (shot_x3 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y3 - Shot.transform.position.y) * Mathf.Cos(angle);
 
-                x_shot4 = shot_x4 * Mathf.Cos(angle) - shot_y4 * Mathf.Sin(angle);
-                y_shot4 = shot_x4 * Mathf.Sin(angle) + shot_y4 * Mathf.Cos(angle);
+                x_shot4 = Shot.transform.position.x + (shot_x4 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y4 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot4 = Shot.transform.position.y + (shot_x4 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y4 - Shot.transform.position.y) * Mathf.Cos(angle);
 
 
                 //　長方形の四隅の座標を作る
@@ -435,11 +435,11 @@ public class BossBase : MonoBehaviour
                 c2 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
                 c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
 
-                // c4 to c6 do the same for triangle D-B-C. c5 uses the same BC and CP as c2, so
-                // the two always hold equal values.
-                c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-                c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
-                c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
+                // c4 to c6 do the same for triangle C-D-A, the other half of the rectangle across
+                // the diagonal AC.
+                c4 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
+                c5 = (shot_A.x - shot_D.x) * shot_AP.y - (shot_A.y - shot_D.y) * shot_AP.x;
+                c6 = shot_CA.y * shot_CP.x - shot_CA.x * shot_CP.y;
 
                 // Strict > and < mean a boss point exactly on an edge (a cross product of 0) does
                 // not count as a hit. Either winding order is accepted, so the order of the
@@ -644,17 +644,17 @@ public class BossBase : MonoBehaviour
                 //　オブジェクトの回転から座標値を取得
                 angle = Mathf.PI * Shot.transform.eulerAngles.z / 180.0f;
 
-                x_shot1 = shot_x1 * Mathf.Cos(angle) - shot_y1 * Mathf.Sin(angle);
-                y_shot1 = shot_x1 * Mathf.Sin(angle) + shot_y1 * Mathf.Cos(angle);
+                x_shot1 = Shot.transform.position.x + (shot_x1 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y1 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot1 = Shot.transform.position.y + (shot_x1 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y1 - Shot.transform.position.y) * Mathf.Cos(angle);
 
-                x_shot2 = shot_x2 * Mathf.Cos(angle) - shot_y2 * Mathf.Sin(angle);
-                y_shot2 = shot_x2 * Mathf.Sin(angle) + shot_y2 * Mathf.Cos(angle);
+                x_shot2 = Shot.transform.position.x + (shot_x2 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y2 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot2 = Shot.transform.position.y + (shot_x2 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y2 - Shot.transform.position.y) * Mathf.Cos(angle);
 
-                x_shot3 = shot_x3 * Mathf.Cos(angle) - shot_y3 * Mathf.Sin(angle);
-                y_shot3 = shot_x3 * Mathf.Sin(angle) + shot_y3 * Mathf.Cos(angle);
+                x_shot3 = Shot.transform.position.x + (shot_x3 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y3 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot3 = Shot.transform.position.y + (shot_x3 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y3 - Shot.transform.position.y) * Mathf.Cos(angle);
 
-                x_shot4 = shot_x4 * Mathf.Cos(angle) - shot_y4 * Mathf.Sin(angle);
-                y_shot4 = shot_x4 * Mathf.Sin(angle) + shot_y4 * Mathf.Cos(angle);
+                x_shot4 = Shot.transform.position.x + (shot_x4 - Shot.transform.position.x) * Mathf.Cos(angle) - (shot_y4 - Shot.transform.position.y) * Mathf.Sin(angle);
+                y_shot4 = Shot.transform.position.y + (shot_x4 - Shot.transform.position.x) * Mathf.Sin(angle) + (shot_y4 - Shot.transform.position.y) * Mathf.Cos(angle);
 
                 //　長方形の四隅の座標を作る
                 shot_A = new Vector2(x_shot1, y_shot1);
@@ -681,9 +681,9 @@ public class BossBase : MonoBehaviour
                 c2 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
                 c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
 
-                c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-                c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
-                c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
+                c4 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
+                c5 = (shot_A.x - shot_D.x) * shot_AP.y - (shot_A.y - shot_D.y) * shot_AP.x;
+                c6 = shot_CA.y * shot_CP.x - shot_CA.x * shot_CP.y;
 
                 if (c1 > 0 && c2 > 0 && c3 > 0 ||
                     c1 < 0 && c2 < 0 && c3 < 0 ||
@@ -2055,6 +2055,7 @@ public class BossBase : MonoBehaviour
                         //　y座標移動処理
                         if (transform.position.y >= 0.5 && transform.position.y <= 5.5f)
                         {
+                            move_y = move_Old_y;
                         }
                         else
                         {
@@ -2064,9 +2065,8 @@ public class BossBase : MonoBehaviour
                     }
                     else
                     {
-                        // While returning, only x takes the stored velocity. move_y keeps its
-                        // previous value.
                         move_x = move_Old_x;
+                        move_y = move_Old_y;
 
                         if (moveTimer_Sen == 1)
                         {
