@@ -64,9 +64,11 @@ public class BossCanvasCS : MonoBehaviour
                     if (child.name == "SpellNumber")
                     {
                         SpellNumbers = GlobalCS.BossSpellNumber;
-                        // Stars are rebuilt only when the count changes, so a text cleared
-                        // elsewhere stays empty until the count changes again.
-                        if (SpellNumbers != old_SpellNumbers)
+                        // Stars are rebuilt when the count changes, or when the text was cleared
+                        // or deactivated elsewhere.
+                        if (SpellNumbers != old_SpellNumbers
+                            || !child.gameObject.activeSelf
+                            || child.gameObject.GetComponent<Text>().text != SpellStarNUM)
                         {
                             SpellStarNUM = "";
                             for (int i = 0; i < SpellNumbers; i++)
