@@ -348,18 +348,18 @@ public class BossMediumBaseCS : MonoBehaviour
 				// Converts the shot's z rotation from degrees to radians for the rotation below.
 				angle = Mathf.PI * shotOne.transform.eulerAngles.z / 180;
 
-				// Rotates each corner about the world origin by the shot's angle.
-				x_shot1 = shot_x1 * Mathf.Cos(angle) - shot_y1 * Mathf.Sin(angle);
-				y_shot1 = shot_x1 * Mathf.Sin(angle) + shot_y1 * Mathf.Cos(angle);
+				// Rotates each corner about the shot's position by the shot's angle.
+				x_shot1 = shotOne.transform.position.x + (shot_x1 - shotOne.transform.position.x) * Mathf.Cos(angle) - (shot_y1 - shotOne.transform.position.y) * Mathf.Sin(angle);
+				y_shot1 = shotOne.transform.position.y + (shot_x1 - shotOne.transform.position.x) * Mathf.Sin(angle) + (shot_y1 - shotOne.transform.position.y) * Mathf.Cos(angle);
 
-				x_shot2 = shot_x2 * Mathf.Cos(angle) - shot_y2 * Mathf.Sin(angle);
-				y_shot2 = shot_x2 * Mathf.Sin(angle) + shot_y2 * Mathf.Cos(angle);
+				x_shot2 = shotOne.transform.position.x + (shot_x2 - shotOne.transform.position.x) * Mathf.Cos(angle) - (shot_y2 - shotOne.transform.position.y) * Mathf.Sin(angle);
+				y_shot2 = shotOne.transform.position.y + (shot_x2 - shotOne.transform.position.x) * Mathf.Sin(angle) + (shot_y2 - shotOne.transform.position.y) * Mathf.Cos(angle);
 
-				x_shot3 = shot_x3 * Mathf.Cos(angle) - shot_y3 * Mathf.Sin(angle);
-				y_shot3 = shot_x3 * Mathf.Sin(angle) + shot_y3 * Mathf.Cos(angle);
+				x_shot3 = shotOne.transform.position.x + (shot_x3 - shotOne.transform.position.x) * Mathf.Cos(angle) - (shot_y3 - shotOne.transform.position.y) * Mathf.Sin(angle);
+				y_shot3 = shotOne.transform.position.y + (shot_x3 - shotOne.transform.position.x) * Mathf.Sin(angle) + (shot_y3 - shotOne.transform.position.y) * Mathf.Cos(angle);
 
-				x_shot4 = shot_x4 * Mathf.Cos(angle) - shot_y4 * Mathf.Sin(angle);
-				y_shot4 = shot_x4 * Mathf.Sin(angle) + shot_y4 * Mathf.Cos(angle);
+				x_shot4 = shotOne.transform.position.x + (shot_x4 - shotOne.transform.position.x) * Mathf.Cos(angle) - (shot_y4 - shotOne.transform.position.y) * Mathf.Sin(angle);
+				y_shot4 = shotOne.transform.position.y + (shot_x4 - shotOne.transform.position.x) * Mathf.Sin(angle) + (shot_y4 - shotOne.transform.position.y) * Mathf.Cos(angle);
 
 				shot_A = new Vector2(x_shot1, y_shot1);//shot_Aの座標
 				shot_B = new Vector2(x_shot2, y_shot2);//shot_Bの座標
@@ -387,9 +387,9 @@ public class BossMediumBaseCS : MonoBehaviour
 				c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
 
 				//***四角用
-				c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-				c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
-				c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
+				c4 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
+				c5 = (shot_D.x - shot_A.x) * shot_DP.y - (shot_D.y - shot_A.y) * shot_DP.x;
+				c6 = shot_DP.x * shot_CD.y - shot_DP.y * shot_CD.x;
 
 				//三角判定		四角判定
 				if ((c1 > 0f && c2 > 0f && c3 > 0f) || (c1 < 0f && c2 < 0f && c3 < 0f) || (c4 > 0f && c5 > 0f && c6 > 0f || c4 < 0f && c5 < 0f && c6 < 0f))
