@@ -137,6 +137,7 @@ public class Boss_03_03CS : BossBase
 		// Counts down once per call. Volleys fire only on exact ticks 80, 70 … 10 and at or below
 		// 0, so the step must stay 1, or the == checks would be skipped.
 		Shot_Start_Time--;
+		bool volleyEnd = Shot_Start_Time <= 0;
 
 		if (Shot_Start_Time <= 80)
 		{
@@ -397,7 +398,7 @@ public class Boss_03_03CS : BossBase
 
 		// Second volley keyed to the same counter and ticks as the first. It runs after the first
 		// block in the same call, so both volleys fire on the same ticks.
-		if (Shot_Start_Time <= 80)
+		if (Shot_Start_Time <= 80 || volleyEnd)
 		{
 
 
@@ -685,7 +686,7 @@ public class Boss_03_03CS : BossBase
 
 
 			//大砲
-			if (Shot_Start_Time <= 0)
+			if (Shot_Start_Time <= 0 || volleyEnd)
 			{
 				//自機を狙い撃ち
 				diff = (new Vector3(GlobalCS.Player_x, GlobalCS.Player_y, 0) - transform.position).normalized;
