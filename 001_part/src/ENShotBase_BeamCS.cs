@@ -203,13 +203,13 @@ public class ENShotBase_BeamCS : MonoBehaviour {
 
 			// Each c is a 2D cross product: the sign tells which side of an edge the point lies
 			// on. All three with the same sign means inside triangle ABC; c4..c6 test triangle
-			// DBC. Together they cover the quad ABCD. A point exactly on an edge gives 0 and does
+			// ACD. Together they cover the quad ABCD. A point exactly on an edge gives 0 and does
 			// not count.
 			c1 = shot_AB.x * shot_BP.y - shot_AB.y * shot_BP.x;
 			c2 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
 			c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
-			c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-			c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
+			c4 = (shot_A.x - shot_D.x) * shot_AP.y - (shot_A.y - shot_D.y) * shot_AP.x;
+			c5 = shot_CA.y * shot_CP.x - shot_CA.x * shot_CP.y;
 			c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
 			if	((c1 > 0.0f && c2 > 0.0f && c3 > 0.0f) ||
 				 (c1 < 0.0f && c2 < 0.0f && c3 < 0.0f) ||
@@ -274,8 +274,8 @@ public class ENShotBase_BeamCS : MonoBehaviour {
 			c1 = shot_AB.x * shot_BP.y - shot_AB.y * shot_BP.x;
 			c2 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
 			c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
-			c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-			c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
+			c4 = (shot_A.x - shot_D.x) * shot_AP.y - (shot_A.y - shot_D.y) * shot_AP.x;
+			c5 = shot_CA.y * shot_CP.x - shot_CA.x * shot_CP.y;
 			c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
 			if	((c1 > 0.0f && c2 > 0.0f && c3 > 0.0f) ||
 				 (c1 < 0.0f && c2 < 0.0f && c3 < 0.0f) ||
