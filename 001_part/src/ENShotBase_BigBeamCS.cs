@@ -184,8 +184,8 @@ public class ENShotBase_BigBeamCS : MonoBehaviour {
 			c1 = shot_AB.x * shot_BP.y - shot_AB.y * shot_BP.x;
 			c2 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
 			c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
-			c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-			c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
+			c4 = (shot_A.x - shot_D.x) * shot_AP.y - (shot_A.y - shot_D.y) * shot_AP.x;
+			c5 = shot_CP.x * shot_CA.y - shot_CP.y * shot_CA.x;
 			c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
 			if	((c1 > 0.0f && c2 > 0.0f && c3 > 0.0f) ||
 				 (c1 < 0.0f && c2 < 0.0f && c3 < 0.0f) ||
@@ -244,8 +244,8 @@ public class ENShotBase_BigBeamCS : MonoBehaviour {
 			c1 = shot_AB.x * shot_BP.y - shot_AB.y * shot_BP.x;
 			c2 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
 			c3 = shot_CA.x * shot_AP.y - shot_CA.y * shot_AP.x;
-			c4 = shot_DB.x * shot_BP.y - shot_DB.y * shot_BP.x;
-			c5 = shot_BC.x * shot_CP.y - shot_BC.y * shot_CP.x;
+			c4 = (shot_A.x - shot_D.x) * shot_AP.y - (shot_A.y - shot_D.y) * shot_AP.x;
+			c5 = shot_CP.x * shot_CA.y - shot_CP.y * shot_CA.x;
 			c6 = shot_CD.x * shot_DP.y - shot_CD.y * shot_DP.x;
 			if	((c1 > 0.0f && c2 > 0.0f && c3 > 0.0f) ||
 				 (c1 < 0.0f && c2 < 0.0f && c3 < 0.0f) ||
