@@ -257,8 +257,8 @@ public class EnemyBaseCS : MonoBehaviour
                 // or below and the enemy fires on every call.
                 Shot_Start_Time = ReStart_Shot_Time;//Shot_Start_Timeもだが他のは毎回代入で問題なく変わるがこの2つは更新用変数なのでリセットかけないとだめ
 
-                // The spawn point is built from move_x and move_y, not from transform.position.
-                Instantiate(ShotEffect, new Vector3(move_x + Shot_Coordinate_x, move_y + Shot_Coordinate_y, 0), transform.rotation);//EnemyBulletを生成
+                // The spawn point is built from transform.position plus the shot offset.
+                Instantiate(ShotEffect, new Vector3(transform.position.x + Shot_Coordinate_x, transform.position.y + Shot_Coordinate_y, 0), transform.rotation);//EnemyBulletを生成
             }
         }
     }
@@ -300,18 +300,18 @@ public class EnemyBaseCS : MonoBehaviour
                 // Converts degrees to radians, for example 90° gives π/2.
                 angle = Mathf.PI * obj.transform.eulerAngles.z / 180;//オブジェクトの回転角確認
 
-                // Rotates the corners about the world origin, not about the shot centre.
-                x_shot1 = (shot_x1) * Mathf.Cos(angle) - (shot_y1) * Mathf.Sin(angle);//回転
-                y_shot1 = (shot_x1) * Mathf.Sin(angle) + (shot_y1) * Mathf.Cos(angle);//回転
+                // Rotates the corners about the shot centre.
+                x_shot1 = obj.transform.position.x + (shot_x1 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y1 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot1 = obj.transform.position.y + (shot_x1 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y1 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
-                x_shot2 = (shot_x2) * Mathf.Cos(angle) - (shot_y2) * Mathf.Sin(angle);//回転
-                y_shot2 = (shot_x2) * Mathf.Sin(angle) + (shot_y2) * Mathf.Cos(angle);//回転
+                x_shot2 = obj.transform.position.x + (shot_x2 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y2 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot2 = obj.transform.position.y + (shot_x2 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y2 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
-                x_shot3 = (shot_x3) * Mathf.Cos(angle) - (shot_y3) * Mathf.Sin(angle);//回転
-                y_shot3 = (shot_x3) * Mathf.Sin(angle) + (shot_y3) * Mathf.Cos(angle);//回転
+                x_shot3 = obj.transform.position.x + (shot_x3 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y3 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot3 = obj.transform.position.y + (shot_x3 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y3 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
-                x_shot4 = (shot_x4) * Mathf.Cos(angle) - (shot_y4) * Mathf.Sin(angle);//回転
-                y_shot4 = (shot_x4) * Mathf.Sin(angle) + (shot_y4) * Mathf.Cos(angle);//回転
+                x_shot4 = obj.transform.position.x + (shot_x4 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y4 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot4 = obj.transform.position.y + (shot_x4 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y4 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
                 shot_A = new Vector2(x_shot1, y_shot1);//長方形の頂点のベクトル化
                 shot_B = new Vector2(x_shot2, y_shot2);//長方形の頂点のベクトル化
@@ -339,9 +339,9 @@ public class EnemyBaseCS : MonoBehaviour
                 c2 = (shot_BC.x * shot_CP.y) - (shot_BC.y * shot_CP.x);
                 c3 = (shot_CA.x * shot_AP.y) - (shot_CA.y * shot_AP.x);
 
-                c4 = (shot_DB.x * shot_BP.y) - (shot_DB.y * shot_BP.x);
-                c5 = (shot_BC.x * shot_CP.y) - (shot_BC.y * shot_CP.x);
-                c6 = (shot_CD.x * shot_DP.y) - (shot_CD.y * shot_DP.x);
+                c4 = (shot_CA.y * shot_AP.x) - (shot_CA.x * shot_AP.y);
+                c5 = (shot_CD.x * shot_DP.y) - (shot_CD.y * shot_DP.x);
+                c6 = ((shot_A.x - shot_D.x) * shot_AP.y) - ((shot_A.y - shot_D.y) * shot_AP.x);
 
 
                 //判定用
@@ -544,17 +544,17 @@ public class EnemyBaseCS : MonoBehaviour
 
                 angle = Mathf.PI * obj.transform.eulerAngles.z / 180;//オブジェクトの回転角確認
 
-                x_shot1 = (shot_x1) * Mathf.Cos(angle) - (shot_y1) * Mathf.Sin(angle);//回転
-                y_shot1 = (shot_x1) * Mathf.Sin(angle) + (shot_y1) * Mathf.Cos(angle);//回転
+                x_shot1 = obj.transform.position.x + (shot_x1 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y1 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot1 = obj.transform.position.y + (shot_x1 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y1 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
-                x_shot2 = (shot_x2) * Mathf.Cos(angle) - (shot_y2) * Mathf.Sin(angle);//回転
-                y_shot2 = (shot_x2) * Mathf.Sin(angle) + (shot_y2) * Mathf.Cos(angle);//回転
+                x_shot2 = obj.transform.position.x + (shot_x2 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y2 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot2 = obj.transform.position.y + (shot_x2 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y2 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
-                x_shot3 = (shot_x3) * Mathf.Cos(angle) - (shot_y3) * Mathf.Sin(angle);//回転
-                y_shot3 = (shot_x3) * Mathf.Sin(angle) + (shot_y3) * Mathf.Cos(angle);//回転
+                x_shot3 = obj.transform.position.x + (shot_x3 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y3 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot3 = obj.transform.position.y + (shot_x3 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y3 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
-                x_shot4 = (shot_x4) * Mathf.Cos(angle) - (shot_y4) * Mathf.Sin(angle);//回転
-                y_shot4 = (shot_x4) * Mathf.Sin(angle) + (shot_y4) * Mathf.Cos(angle);//回転
+                x_shot4 = obj.transform.position.x + (shot_x4 - obj.transform.position.x) * Mathf.Cos(angle) - (shot_y4 - obj.transform.position.y) * Mathf.Sin(angle);//回転
+                y_shot4 = obj.transform.position.y + (shot_x4 - obj.transform.position.x) * Mathf.Sin(angle) + (shot_y4 - obj.transform.position.y) * Mathf.Cos(angle);//回転
 
                 shot_A = new Vector2(x_shot1, y_shot1);//長方形の頂点のベクトル化
                 shot_B = new Vector2(x_shot2, y_shot2);//長方形の頂点のベクトル化
@@ -582,9 +582,9 @@ public class EnemyBaseCS : MonoBehaviour
                 c2 = (shot_BC.x * shot_CP.y) - (shot_BC.y * shot_CP.x);
                 c3 = (shot_CA.x * shot_AP.y) - (shot_CA.y * shot_AP.x);
 
-                c4 = (shot_DB.x * shot_BP.y) - (shot_DB.y * shot_BP.x);
-                c5 = (shot_BC.x * shot_CP.y) - (shot_BC.y * shot_CP.x);
-                c6 = (shot_CD.x * shot_DP.y) - (shot_CD.y * shot_DP.x);
+                c4 = (shot_CA.y * shot_AP.x) - (shot_CA.x * shot_AP.y);
+                c5 = (shot_CD.x * shot_DP.y) - (shot_CD.y * shot_DP.x);
+                c6 = ((shot_A.x - shot_D.x) * shot_AP.y) - ((shot_A.y - shot_D.y) * shot_AP.x);
 
 
                 //判定用

@@ -71,5 +71,16 @@ namespace Gmg01.Tests
 			Assert.Equal(1, Count("item_P(Clone)"));
 			Assert.Equal(1, Count("DeleteEffect(Clone)"));
 		}
+
+		[Fact]
+		public void AShotHitsAnEnemyInsideItsBoxBesideItsCentre()
+		{
+			StartStage();
+			EN_1_001CS enemy = SpawnEnemy(0, 5);
+			// A shot that stays where it is put, the enemy one unit left of its centre.
+			new GameObject("Shot") { tag = "PlayerShot" }.transform.position = enemy.transform.position + new Vector3(1, 0, 0);
+			Frames(1);
+			Assert.Equal(20f - 10, enemy.enemy_Life);
+		}
 	}
 }
