@@ -461,6 +461,26 @@ public class GlobalCS : MonoBehaviour {
 			repStartPlayer_Pos_y = -5f;
 
 			StageFlag = TitleCS.stageSelect;
+			//前回のリプレイ情報を初期化
+			repStageFlag.Clear();
+			repPlayer_x.Clear();
+			repPlayer_y.Clear();
+			repPlayer_Shot.Clear();
+			repPlayer_Bomb.Clear();
+			repPlayer_Power.Clear();
+			repPlayer_PointScore.Clear();
+			repPlayer_Glaze.Clear();
+			repPlayer_RemainNum.Clear();
+			repPlayer_BombNum.Clear();
+			repPlayer_Score.Clear();
+			repPlayer_Slow.Clear();
+			repPlayer_STGTime.Clear();
+			repPlayer_StoryTime.Clear();
+			repPlayer_FPS.Clear();
+			repPlayer_Pos_x.Clear();
+			repPlayer_Pos_y.Clear();
+			repPlayer_Boss_x.Clear();
+			repPlayer_Boss_y.Clear();
 			// The file comes from the replay folder under the working directory, and
 			// selectRepFileName must already be set before this scene loads.
 			using (StreamReader sr = new StreamReader(Directory.GetCurrentDirectory() + "\\replay\\" + selectRepFileName))
