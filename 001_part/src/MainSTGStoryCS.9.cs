@@ -350,7 +350,7 @@ public partial class MainSTGStoryCS : MonoBehaviour {
 
 		//zako5_1
 		case 1000:
-			Instantiate (enemy_5_006, new Vector3(-3.0f, 8.2f, 0), transform.rotation);
+			Instantiate (enemy_5_005, new Vector3(-3.0f, 8.2f, 0), transform.rotation);
 			break;
 		//zako5_1
 		case 1500:
