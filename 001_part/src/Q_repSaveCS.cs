@@ -65,14 +65,14 @@ public class Q_repSaveCS : MonoBehaviour {
 
 		if(joy_x != 0){ 
 			// The stick test uses the axis value directly; a full left or right tilt satisfies
-			// only one of the two conditions, with the second one taking effect.
-			if(joy_x < joy_Move && time <= 10){
+			// only one of the two conditions, and small drift values satisfy neither.
+			if(joy_x < -joy_Move && time <= 10){
 				select = true; 
 				// Setting time to 15 blocks further input for about 5 frames, because input is
 				// accepted only at 10 or below.
 				time = 15;
 			}
-			if(joy_x > -joy_Move && time <= 10){
+			if(joy_x > joy_Move && time <= 10){
 				select = false; 
 				time = 15;
 			}
