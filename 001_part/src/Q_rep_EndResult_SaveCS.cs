@@ -68,10 +68,10 @@ public class Q_rep_EndResult_SaveCS : MonoBehaviour
             }
         }
 
-        // Inside the dead zone (−0.1, 0.1) both checks pass, so the later one wins and sets No.
+        // Inside the dead zone (−0.1, 0.1) neither check passes, so the selection is kept.
         if (joy_x != 0)
         {
-            if (joy_x < joy_Move && time <= 10)
+            if (joy_x < -joy_Move && time <= 10)
             {
                 select = true;
                 // Input is accepted only while time is at most 10. Setting it to 15 and counting
@@ -79,7 +79,7 @@ public class Q_rep_EndResult_SaveCS : MonoBehaviour
                 time = 15;
             }
 
-            if (joy_x > -joy_Move && time <= 10)
+            if (joy_x > joy_Move && time <= 10)
             {
                 select = false;
                 time = 15;
