@@ -33,21 +33,21 @@ public class Sound_ShotBeam : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The flags are checked in order within one frame, so all raised flags are cleared even
-        // though only one source plays.
+        // The flags are checked in order within one frame, so all raised flags are cleared and
+        // each one plays its own clip on the shared source.
         if (GLSoundCS.Sound_ShotBeam == true)
         {
-            audioSource.Play();
+            audioSource.PlayOneShot(audioClip1);
             GLSoundCS.Sound_ShotBeam = false;
         }
         if (GLSoundCS.Sound_ShotBeam_2 == true)
         {
-            audioSource_2.Play();
+            audioSource_2.PlayOneShot(audioClip2);
             GLSoundCS.Sound_ShotBeam_2 = false;
         }
         if (GLSoundCS.Sound_ShotBeam_3 == true)
         {
-            audioSource_3.Play();
+            audioSource_3.PlayOneShot(audioClip3);
             GLSoundCS.Sound_ShotBeam_3 = false;
         }
     }
