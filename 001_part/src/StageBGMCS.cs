@@ -274,8 +274,9 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
-                        // The built-in clip does not reset the fade volume, unlike the file path,
-                        // which does.
+                        // The built-in clip also resets the fade volume, as the file path does.
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip01_01;
                         audioSource.clip = audioClip1;
                     }
@@ -289,6 +290,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip01_02;
                         audioSource.clip = audioClip1;
                     }
@@ -305,6 +308,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip02_01;
                         audioSource.clip = audioClip1;
                     }
@@ -318,6 +323,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip02_02;
                         audioSource.clip = audioClip1;
                     }
@@ -334,6 +341,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip03_01;
                         audioSource.clip = audioClip1;
                     }
@@ -347,6 +356,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip03_02;
                         audioSource.clip = audioClip1;
                     }
@@ -363,6 +374,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip04_01;
                         audioSource.clip = audioClip1;
                     }
@@ -376,6 +389,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip04_02;
                         audioSource.clip = audioClip1;
                     }
@@ -392,6 +407,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip05_01;
                         audioSource.clip = audioClip1;
                     }
@@ -405,6 +422,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClip05_02;
                         audioSource.clip = audioClip1;
                     }
@@ -422,6 +441,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClipEX_01;
                         audioSource.clip = audioClip1;
                     }
@@ -435,6 +456,8 @@ public class StageBGMCS : MonoBehaviour
                     }
                     else
                     {
+                        BGMVolum = TitleCS.BGM_Vol;
+                        audioSource.volume = BGMVolum;
                         audioClip1 = audioClipEX_02;
                         audioSource.clip = audioClip1;
                     }

@@ -39,6 +39,16 @@ namespace Gmg01.Tests
 			Assert.NotSame(BuiltIn("Stage_01BGM"), source.clip);
 			Assert.Equal(0.3f, source.volume);
 			Assert.True(source.isPlaying);
+
+			// The stage's end fades its music out; the next stage's built-in track plays at the set volume.
+			GlobalCS.STGStoryTime = 5350;
+			Frames(3);
+			Assert.True(source.volume < 0.3f);
+			GlobalCS.StageFlag = 2;
+			GlobalCS.STGStoryTime = 0;
+			Frames(3);
+			Assert.Same(BuiltIn("Stage_02BGM"), source.clip);
+			Assert.Equal(0.3f, source.volume);
 		}
 
 		[Fact]
