@@ -69,7 +69,7 @@ public class enemy_Shot_014CS : MonoBehaviour {
 			//射出待機タイマー
 			if(Shot_Timer <= -30)
 			{
-				Shot_Timer--;
+				Destroy(this.gameObject);
 			}else
 			{
 				Shot_Timer--;

@@ -76,5 +76,17 @@ namespace Gmg01.Tests
 			Assert.Equal(0, Engine.Objects.Count(o => o.name == "item_star(Clone)"));
 			Assert.Equal(2 * (10 * 3 + 10), GlobalCS.ItemStarScoreFlag);
 		}
+
+		[Fact]
+		public void AimedLaserGoesThirtyFramesAfterItsTimerRunsOut()
+		{
+			var laser = new GameObject("Laser");
+			laser.AddComponent<SpriteRenderer>();
+			laser.AddComponent<enemy_Shot_014CS>();
+			Frames(150);
+			Assert.True(laser != null);
+			Frames(1);
+			Assert.True(laser == null);
+		}
 	}
 }
