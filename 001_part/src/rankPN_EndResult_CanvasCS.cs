@@ -1341,12 +1341,12 @@ public class rankPN_EndResult_CanvasCS : MonoBehaviour {
                     // empty name or a bare "@" is stored as "NoName".
                     ukezaraText = string.Empty;
                     /*プレイヤー名が空１*/
-                    if (PlayerName == string.Empty || PlayerName == "@") {
-                        // ReNameIndex - 1 is -1 when the new score is not in the table, which
-                        // throws IndexOutOfRangeException on this index.
+                    if (ReNameIndex > 0 && (PlayerName == string.Empty || PlayerName == "@")) {
+                        // ReNameIndex - 1 is the new entry's row; nothing is written when the new
+                        // score is not in the table.
                         result[TitleCS.PlayerSelectNum, TitleCS.rankSelect, ReNameIndex - 1, 0] = "NoName";
                     }
-                    else {
+                    else if (ReNameIndex > 0) {
                         /*入力された文字を反映*/
                         result[TitleCS.PlayerSelectNum, TitleCS.rankSelect, ReNameIndex - 1, 0] = PlayerName;
                     }
