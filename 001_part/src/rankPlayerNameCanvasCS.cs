@@ -1091,11 +1091,11 @@ public class rankPlayerNameCanvasCS : MonoBehaviour {
 					target = a.gameObject.GetComponent<Text> ();
 					target.text = "END";
 					ukezaraText = string.Empty;
-					if (PlayerName == string.Empty || PlayerName == "@") {
+					if (ReNameIndex > 0 && (PlayerName == string.Empty || PlayerName == "@")) {
 						// ReNameIndex - 1 is the row the new score took. The row is renamed every
 						// frame while END is highlighted, not only when it is confirmed.
 						result [TitleCS.PlayerSelectNum, TitleCS.rankSelect, ReNameIndex - 1, 0] = "NoName";
-					} else {
+					} else if (ReNameIndex > 0) {
 						result [TitleCS.PlayerSelectNum, TitleCS.rankSelect, ReNameIndex - 1, 0] = PlayerName;
 					}
 					//書き込み
