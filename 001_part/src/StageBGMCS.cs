@@ -82,91 +82,91 @@ public class StageBGMCS : MonoBehaviour
         _new = GlobalCS.StageFlag;
         _new2 = GlobalCS.BossStageBGMFlag;
 
-        // Values 1 to 6 and their tens select a track once per change; method() only handles 1 to
+        // Values 1 to 6 and their tens select a track once per change; chooseMusic() only handles 1 to
         // 6, so the tens values just mark the selection as done.
         switch (GlobalCS.StageFlag)
         {
             case 1:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 10:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 2:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 20:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 3:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 30:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 4:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 40:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 5:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 50:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 6:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
 
             case 60:
                 if (change == false)
                 {
-                    method();
+                    chooseMusic();
                 }
                 break;
         }
@@ -258,7 +258,7 @@ public class StageBGMCS : MonoBehaviour
     /// Chooses the music for the current stage and boss state, preferring a .wav file in the BGM
     /// folder under the working directory over the built-in clip.
     /// </summary>
-    void method()
+    void chooseMusic()
     {
         switch (GlobalCS.StageFlag)
         {

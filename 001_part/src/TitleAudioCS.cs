@@ -35,7 +35,7 @@ public class TitleAudioCS : MonoBehaviour
         // Runs once, on the first Update after Start has set the audio source.
         if(change == false)
         {
-            method();
+            chooseMusic();
         }
 
         // Restarting whenever playback stops makes the track loop.
@@ -47,7 +47,7 @@ public class TitleAudioCS : MonoBehaviour
         // Re-read every frame so volume changes apply at once.
         audioSource.volume = TitleCS.BGM_Vol;
     }
-    private void method()
+    private void chooseMusic()
     {
         // A wav file in the BGM folder next to the working directory overrides the built-in title
         // track.
