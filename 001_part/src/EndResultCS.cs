@@ -345,8 +345,9 @@ public class EndResultCS : MonoBehaviour
         }
         else
         {
-            // Nothing to save, so this does the same reset and file update right away, without
-            // waiting for a prompt.
+            // Nothing to save, so this does the flag reset and file update right away, without
+            // waiting for a prompt. The replay record is renewed by the next game's GlobalCS.Start,
+            // which also clears the playback tables before it reads a replay.
             GlobalCS.repSaveFlag = false;
             GlobalCS.rankSaveFlag = false;
 
@@ -364,38 +365,6 @@ public class EndResultCS : MonoBehaviour
             GlobalCS.GlobalUpDate_Player = null;
             GlobalCS.GlobalUpDate_Enemy_Shot = null;
             GlobalCS.GlobalUpDate_Enemy = null;
-
-            List<List<double>> RepList = new List<List<double>>();
-            for (int i = 0; i < 19; i++)
-            {
-                RepList.Add(new List<double>());
-            }
-            GlobalCS.RepList = RepList;
-
-            GlobalCS.repStageFlag = new Dictionary<string, float>();
-
-            GlobalCS.repPlayer_x = new Dictionary<string, float>();
-            GlobalCS.repPlayer_y = new Dictionary<string, float>();
-            GlobalCS.repPlayer_Shot = new Dictionary<string, float>();
-            GlobalCS.repPlayer_Bomb = new Dictionary<string, float>();
-
-            GlobalCS.repPlayer_Power = new Dictionary<string, float>();
-            GlobalCS.repPlayer_PointScore = new Dictionary<string, float>();
-            GlobalCS.repPlayer_Glaze = new Dictionary<string, float>();
-            GlobalCS.repPlayer_RemainNum = new Dictionary<string, float>();
-            GlobalCS.repPlayer_BombNum = new Dictionary<string, float>();
-            GlobalCS.repPlayer_Score = new Dictionary<string, double>();
-            GlobalCS.repPlayer_Slow = new Dictionary<string, float>();
-            GlobalCS.repPlayer_STGTime = new Dictionary<string, float>();
-            GlobalCS.repPlayer_StoryTime = new Dictionary<string, float>();
-            GlobalCS.repPlayer_FPS = new Dictionary<string, float>();
-
-            GlobalCS.repPlayer_Pos_x = new Dictionary<string, float>();
-            GlobalCS.repPlayer_Pos_y = new Dictionary<string, float>();
-            GlobalCS.repPlayer_Boss_x = new Dictionary<string, float>();
-            GlobalCS.repPlayer_Boss_y = new Dictionary<string, float>();
-
-            GlobalCS.practiceFlag = string.Empty;
 
             using (StreamWriter sr2 = new StreamWriter(Directory.GetCurrentDirectory() + "\\" + "expass.txt", false, Encoding.UTF8))
             {
