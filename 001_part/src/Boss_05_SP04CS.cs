@@ -158,8 +158,9 @@ public class Boss_05_SP04CS : BossBase
 					tama_ANG_2 += tama_ANG_3;//玉の角を加えて玉を回転する
 					GLSoundCS.Sound_ShotNomal = true;
 				}
-				else if(Shot_Start_Time <= 30 && Shot_Start_Time > 10 && Shot_Start_Time % (set_rotaion * 5) == 0)
+				else if(Shot_Start_Time <= 30 && Shot_Start_Time > 10 && Shot_Start_Time % Mathf.Min(set_rotaion * 5, 30) == 0)
 				{
+					// The step is capped at 30, so every rank fires at least one volley in this window.
 					// 向きを変える
 					Vector3 diff = (new Vector3(GlobalCS.Player_x, GlobalCS.Player_y - Shot_Coordinate_y, 0) - this.transform.position).normalized;
 					tama_rotation_2 = Quaternion.FromToRotation (Vector3.up, diff);

@@ -103,11 +103,9 @@ public class Boss_EX_04CS : BossBase
         // Every fifth tick within the cycle fires five random shots.
         if (Shot_Start_Time % 5 == 0 && Shot_Start_Time <= ReStart_Shot_Time)
         {
+            Random.InitState(GlobalCS.StoryTime); //ランダム関係、起動時間で関数初期化
             for (int i = 0; i <= 4; i++)
             {
-                // The seed is re-applied before every draw with the same StoryTime, so all five
-                // shots in a burst get the same angle.
-                Random.InitState(GlobalCS.StoryTime); //ランダム関係、起動時間で関数初期化
                 tama_rotation.eulerAngles = new Vector3(0, 0, Random.Range(0f, 360f));
 
                 Instantiate(Enemy_Shot_2, new Vector3(this.transform.position.x, this.transform.position.y + Shot_Coordinate_y, 0), tama_rotation); //Quaternion.identity 横向きのままの表示

@@ -80,7 +80,7 @@ namespace Gmg01.Tests
 			Assert.Equal("", Shown(canvas, "SpellCardName"));
 			Assert.Empty(Engine.Errors);
 		}
-		/// <summary>A stage-5 boss form brought in as MainSTGStoryCS brings it, its frames run to its first active one.</summary>
+		/// <summary>A stage-5 (or extra) boss form brought in as MainSTGStoryCS brings it, its frames run to its first active one.</summary>
 		static void BringStage5Form<T>(GameObject prefab) where T : BossBase
 		{
 			prefab.AddComponent<Animator>();
@@ -103,20 +103,36 @@ namespace Gmg01.Tests
 			Assert.Empty(Engine.Errors);
 		}
 
-		[Fact]
-		public void Stage5FourthSpellAimsItsSideBulletsBesideTheAimedOne()
+		[Theory]
+		[InlineData(1, 150, 5f)]
+		[InlineData(3, 140, 8f)]
+		public void Stage5FourthSpellAimsItsSideBulletsBesideTheAimedOne(int rank, int frame, float spread)
 		{
-			TitleCS.rankSelect = 1;
+			TitleCS.rankSelect = rank;
 			BringStage5Form<Boss_05_SP04CS>(MainGame().GetComponent<MainSTGStoryCS>().Boss_SP5_04);
 
-			// At rank 1 the aimed volley comes on the 150th active frame, its side bullets 5° either side.
-			Frames(149);
+			// At rank 1 the aimed volley comes on the 150th active frame, its side bullets 5° either side;
+			// at rank 3 on the 140th, 8° either side.
+			Frames(frame - 1);
 			var before = Engine.Objects.ToList();
 			Engine.Step();
 			GameObject[] volley = Engine.Objects.Except(before).ToArray();
 			float centre = Assert.Single(volley, o => o.name == "Enemy_Shot_2(Clone)").transform.eulerAngles.z;
-			Assert.Equal(new[] { -5f, 5f }, volley.Where(o => o.name == "Enemy_Shot_3(Clone)")
+			Assert.Equal(new[] { -spread, spread }, volley.Where(o => o.name == "Enemy_Shot_3(Clone)")
 				.Select(o => (float)System.Math.Round((o.transform.eulerAngles.z - centre + 540f) % 360f - 180f, 2)));
+			Assert.Empty(Engine.Errors);
+		}
+
+		[Fact]
+		public void ExtraFourthFormBurstsFiveShotsEachAtItsOwnAngle()
+		{
+			BringStage5Form<Boss_EX_04CS>(MainGame().GetComponent<MainSTGStoryCS>().Boss_EX_04);
+
+			// Its count starts at 170 and the first burst of random shots comes at 25, the 145th active frame.
+			Frames(144);
+			Assert.Empty(Live("Enemy_Shot_2"));
+			Frames(1);
+			Assert.Equal(5, Live("Enemy_Shot_2").Select(o => o.transform.eulerAngles.z).Distinct().Count());
 			Assert.Empty(Engine.Errors);
 		}
 	}
